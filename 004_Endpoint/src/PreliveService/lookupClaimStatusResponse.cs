@@ -1,0 +1,11 @@
+using System.CodeDom.Compiler;
+using System.ServiceModel;
+
+namespace PreliveService
+{
+	[GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.2.0-preview1.23462.5")]
+	[MessageContractAttribute(WrapperName = "lookupClaimStatusResponse", WrapperNamespace = "dxci.dws", IsWrapped = true)]
+	public partial class lookupClaimStatusResponse
+	{
+	}
+}

@@ -1,0 +1,20 @@
+using System.CodeDom.Compiler;
+using System.ServiceModel;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace PreliveService
+{
+	[GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.2.0-preview1.23462.5")]
+	[MessageContractAttribute(WrapperName = "lookupTerminalClaimStatus", WrapperNamespace = "dxci.dws", IsWrapped = true)]
+	public partial class lookupTerminalClaimStatusRequest
+	{
+		[MessageBodyMemberAttribute(Namespace = "dxci.dws", Order = 0)]
+		[XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+		public Credentials credentials;
+
+		[MessageBodyMemberAttribute(Namespace = "dxci.dws", Order = 1)]
+		[XmlElementAttribute(Form = XmlSchemaForm.Unqualified)]
+		public textRequest request;
+	}
+}

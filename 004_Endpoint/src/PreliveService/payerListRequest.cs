@@ -1,0 +1,11 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace PreliveService
+{
+	[GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.2.0-preview1.23462.5")]
+	[XmlTypeAttribute(Namespace = "dxci.dws")]
+	public partial class payerListRequest : dwsRequest
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using System.CodeDom.Compiler;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace PreliveService
+{
+	[GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.2.0-preview1.23462.5")]
+	[XmlTypeAttribute(Namespace = "dxci.dws")]
+	public partial class textRequest : dwsRequest
+	{
+		[XmlElementAttribute(Form = XmlSchemaForm.Unqualified, Order = 0)]
+		public string Content { get; set; }
+	}
+}
