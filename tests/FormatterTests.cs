@@ -17,6 +17,14 @@ public class LookupRequestFormatterTests
     }
 
     [Fact]
+    public void Format_RemovesAdjacentREFSYAndKeepsTheOneAfterNM11P()
+    {
+        var text = Sample.Text.Replace("REF*SY*111223333~", "REF*SY*111223333~\nREF*SY*222334444~").Replace("SE*15*", "SE*16*");
+
+        Assert.Equal(Sample.Formatted, new LookupRequestFormatter().Format(Sample.Parse(text)).AsString());
+    }
+
+    [Fact]
     public async Task Format_RejectsADocumentThatIsNotEDI()
     {
         IDocumentFormatter formatter = new LookupRequestFormatter();

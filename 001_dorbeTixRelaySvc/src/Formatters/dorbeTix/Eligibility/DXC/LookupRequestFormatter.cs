@@ -238,12 +238,10 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
             while (indexSync < document.Segments.Count)
             {
                 segment = document.Segments[indexSync];
-                // After Remove the next segment shifts into indexSync, so incrementing skips it;
-                // two adjacent REF*SY leave the second in place.
                 if (IsREFSY(segment) && document.Segments.Remove(segment))
                     document = UpdateNextSECount(document, indexSync);
-
-                indexSync += 1;
+                else
+                    indexSync += 1;
             }
 
             return document;
