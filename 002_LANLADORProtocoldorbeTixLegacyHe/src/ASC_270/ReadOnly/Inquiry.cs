@@ -4,8 +4,8 @@ using LANLADOR.Serialization.EDI.Abstractions;
 namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.ASC_270.ReadOnly
 {
     /// <summary>
-    /// Builds each part from a fixed segment position in the document, so the document must have at
-    /// least 12 segments or indexing fails.
+    /// Builds each source, receiver and subscriber part from a fixed segment position in the
+    /// document, so the document must have at least 12 segments or indexing fails.
     /// </summary>
     public sealed class Inquiry
     {
@@ -22,10 +22,17 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.ASC_270.ReadOnly
 
         public Inquiry(IEDIDocument document)
         {
-            // Segments 10 and 11 feed both the dependent views here and the subscriber views
-            // below, so each pair holds the same values.
-            DependentName = new DependentName(document.GetSegments()[10]);
-            DependentDemographicInformation = new DependentDemographicInformation(document.GetSegments()[11]);
+            // The dependent views are read from the dependent loop: the segments after the HL whose
+            // level code is 23, up to the next HL. A view whose segment is not there stays null.
+            var dependentLoop = document.GetSegments()
+                .SkipWhile(segment => segment.GetId() != "HL" || segment.GetElements()[2].GetNodes().FirstOrDefault().GetValue() != "23")
+                .Skip(1)
+                .TakeWhile(segment => segment.GetId() != "HL")
+                .ToList();
+            IEDISegment? FindDependentSegment(string id) => dependentLoop.FirstOrDefault(segment => segment.GetId() == id);
+            DependentName = FindDependentSegment(DependentName.DETAIL_CODE) is { } name ? new DependentName(name) : null;
+            DependentDemographicInformation = FindDependentSegment(DependentDemographicInformation.DETAIL_CODE) is { } demographics ? new DependentDemographicInformation(demographics) : null;
+            DependentRelationship = FindDependentSegment(DependentRelationship.DETAIL_CODE) is { } relationship ? new DependentRelationship(relationship) : null;
             // Segment 5 is the source's NM1 and segment 7 is the receiver's NM1. The REF at
             // segment 8 is read before the receiver name is built.
             InformationSourceName = new InformationSourceName(document.GetSegments()[5]);

@@ -12,9 +12,9 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
 
         public string? FirstName { get; set; }
         /// <summary>
-        /// Stays 0 when the element is absent, so 0 cannot be told apart from a real id of 0.
+        /// Stays null when the element is absent.
         /// </summary>
-        public ulong IdCode { get; set; }
+        public string? IdCode { get; set; }
         public string? IdCodeQualifier { get; set; }
         public string? LastName { get; set; }
         public string? MiddleName { get; set; }
@@ -35,8 +35,6 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
             LoadNamePrefix();
             LoadNameSuffix();
             LoadIdCodeQualifier();
-            // The id is loaded last, so a parse failure there happens only after every text field
-            // is set.
             LoadIdCode();
         }
 
@@ -73,9 +71,7 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
                 return;
             }
 
-            // Throws FormatException on any non-digit value, such as letters or an empty string,
-            // and OverflowException above ulong.MaxValue. Either one escapes the constructor.
-            IdCode = ulong.Parse(element.GetNodes().FirstOrDefault().GetValue());
+            IdCode = element.GetNodes().FirstOrDefault().GetValue();
         }
 
         private void LoadLastName()

@@ -14,9 +14,9 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
         public string? EntityTypeQualifier { get; set; }
         public string? FirstName { get; set; }
         /// <summary>
-        /// Stays 0 when the element is absent.
+        /// Stays null when the element is absent.
         /// </summary>
-        public ulong IdCode { get; set; }
+        public string? IdCode { get; set; }
         public string? IdCodeQualifier { get; set; }
         public string? LastName { get; set; }
         public string? MiddleName { get; set; }
@@ -31,8 +31,7 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
         {
             _segment = segment;
 
-            // Loads run in element order 0 through 8, so a parse failure in the id comes last,
-            // after every text field is set.
+            // Loads run in element order 0 through 8.
             LoadEntityIdCode();
             LoadEntityTypeQualifier();
             LoadLastName();
@@ -90,9 +89,7 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
                 return;
             }
 
-            // Only all-digit ids that fit in a ulong parse. Anything else, such as letters or an
-            // empty string, throws out of the constructor.
-            IdCode = ulong.Parse(element.GetNodes().FirstOrDefault().GetValue());
+            IdCode = element.GetNodes().FirstOrDefault().GetValue();
         }
 
         private void LoadIdCodeQualifier()

@@ -14,9 +14,9 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
         public string? EntityTypeQualifier { get; set; }
         public string? FirstName { get; set; }
         /// <summary>
-        /// Stays 0 when the element is absent.
+        /// Stays null when the element is absent.
         /// </summary>
-        public ulong IdCode { get; set; }
+        public string? IdCode { get; set; }
         public string? IdCodeQualifier { get; set; }
         public string? LastName { get; set; }
         public string? MiddleName { get; set; }
@@ -31,8 +31,7 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
         {
             _segment = segment;
 
-            // Loads follow element order 0 through 8. The numeric id is parsed last, so earlier
-            // fields are already set if it throws.
+            // Loads follow element order 0 through 8.
             LoadEntityIdCode();
             LoadEntityTypeQualifier();
             LoadLastName();
@@ -90,9 +89,7 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
                 return;
             }
 
-            // Throws FormatException on non-digit text, including an empty value, and
-            // OverflowException past ulong.MaxValue.
-            IdCode = ulong.Parse(element.GetNodes().FirstOrDefault().GetValue());
+            IdCode = element.GetNodes().FirstOrDefault().GetValue();
         }
 
         private void LoadIdCodeQualifier()

@@ -12,9 +12,9 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
 
         public string? FirstName { get; set; }
         /// <summary>
-        /// Stays 0 if the element is absent.
+        /// Stays null if the element is absent.
         /// </summary>
-        public ulong IdCode { get; set; }
+        public string? IdCode { get; set; }
         public string? IdCodeQualifier { get; set; }
         public string? LastName { get; set; }
         public string? MiddleName { get; set; }
@@ -35,8 +35,6 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
             LoadNamePrefix();
             LoadNameSuffix();
             LoadIdCodeQualifier();
-            // The numeric id is loaded last, so any text fields are already set if parsing it
-            // throws.
             LoadIdCode();
         }
 
@@ -73,9 +71,7 @@ namespace LANLADOR.Protocol.dorbeTixLegacy.HealthCareStandards.SegmentDetail.Rea
                 return;
             }
 
-            // Only digits within the ulong range parse. Letters, an empty string or a too-large
-            // value throw.
-            IdCode = ulong.Parse(element.GetNodes().FirstOrDefault().GetValue());
+            IdCode = element.GetNodes().FirstOrDefault().GetValue();
         }
 
         private void LoadLastName()

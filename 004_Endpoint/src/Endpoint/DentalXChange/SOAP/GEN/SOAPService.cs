@@ -114,7 +114,7 @@ public sealed class SOAPService : IEligibilityService, IPlugin
 		cancellationToken.ThrowIfCancellationRequested();
 
 		ediMessage = FormatEDI(ediMessage);
-		DwsClient client = OpenClient();
+		using DwsClient client = OpenClient();
 		Credentials credential = await CreateCredentialAsync(cancellationToken);
 		textRequest request = new()
 		{
