@@ -4,7 +4,7 @@
 # the relay with the given arguments and stops the stand-in.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
-relay="$here/../../001_dorbeTixRelaySvc/src/bin/Debug/net10.0"
+relay="$here/../../src/dorbeTix.Relay.Svc/bin/Debug/net10.0"
 log=$(mktemp)
 trap 'rm -f "$log"' EXIT
 dotnet build "$here/../../BackEnd.slnx" >"$log" 2>&1 || { cat "$log" >&2; exit 1; }
