@@ -28,7 +28,7 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
 
             // Order matters: the swap locates REF*6P before its values are overwritten, and SE
             // counts are adjusted only after segments are removed.
-            ediDocument = RemoveColonAndEmptySegments(ediDocument);
+            ediDocument = AppendSpaceToSenderIds(ediDocument);
             ediDocument = SwapDMGD8AndREF6P(ediDocument);
             ediDocument = WriteZeroesToSegmentREF6P(ediDocument);
             ediDocument = RemoveSegmentREFSY(ediDocument);
@@ -154,7 +154,7 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
         /// Attaches a trailing-space formatter to node 1 of ISA element 5 and GS element 1; nothing
         /// is removed from the segment list.
         /// </summary>
-        private static EDIDocument RemoveColonAndEmptySegments(EDIDocument document)
+        private static EDIDocument AppendSpaceToSenderIds(EDIDocument document)
         {
             ArgumentNullException.ThrowIfNull(document, nameof(document));
 
@@ -230,18 +230,18 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
                     index = nextIndex;  // index is positive if NM1*1P is followed by REF*SY
             }
 
-            var indexSync = 0;
+            var scanIndex = 0;
             // Scanning starts after the kept REF*SY, or at the start when there is none.
             if (index >= 0)
-                indexSync = index + 1;
+                scanIndex = index + 1;
 
-            while (indexSync < document.Segments.Count)
+            while (scanIndex < document.Segments.Count)
             {
-                segment = document.Segments[indexSync];
+                segment = document.Segments[scanIndex];
                 if (IsREFSY(segment) && document.Segments.Remove(segment))
-                    document = UpdateNextSECount(document, indexSync);
+                    document = UpdateNextSECount(document, scanIndex);
                 else
-                    indexSync += 1;
+                    scanIndex += 1;
             }
 
             return document;
@@ -255,20 +255,20 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
         {
             ArgumentNullException.ThrowIfNull(document, nameof(document));
 
-            var itemFirstSegment = document.Segments.FirstOrDefault(x => IsDMGD8(x));
-            if (itemFirstSegment == null)
+            var dmgD8Segment = document.Segments.FirstOrDefault(x => IsDMGD8(x));
+            if (dmgD8Segment == null)
                 return document;
 
-            var firstIndex = document.Segments.IndexOf(itemFirstSegment);
+            var dmgD8Index = document.Segments.IndexOf(dmgD8Segment);
             
-            var itemSecondSegment = document.Segments.FirstOrDefault(x => IsREF6P(x));
-            if (itemSecondSegment == null)
+            var ref6PSegment = document.Segments.FirstOrDefault(x => IsREF6P(x));
+            if (ref6PSegment == null)
                 return document;
 
-            var secondIndex = document.Segments.IndexOf(itemSecondSegment);
+            var ref6PIndex = document.Segments.IndexOf(ref6PSegment);
             
-            document.Segments[secondIndex] = itemFirstSegment;
-            document.Segments[firstIndex] = itemSecondSegment;
+            document.Segments[ref6PIndex] = dmgD8Segment;
+            document.Segments[dmgD8Index] = ref6PSegment;
 
             return document;
         }

@@ -29,11 +29,11 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
 
             // Only direct children of Root are matched, case-insensitively, and only the first of
             // each name is renamed.
-            var itemFirstElement = document.GetRoot().GetElements().FirstOrDefault(x => x.GetName().Equals("EdiResponse", StringComparison.OrdinalIgnoreCase));
-            itemFirstElement?.SetName("X12_271");
+            var ediResponseElement = document.GetRoot().GetElements().FirstOrDefault(x => x.GetName().Equals("EdiResponse", StringComparison.OrdinalIgnoreCase));
+            ediResponseElement?.SetName("X12_271");
 
-            var itemSecondElement = document.GetRoot().GetElements().FirstOrDefault(x => x.GetName().Equals("HtmlResponse", StringComparison.OrdinalIgnoreCase));
-            itemSecondElement?.SetName("DISPLAY");
+            var htmlResponseElement = document.GetRoot().GetElements().FirstOrDefault(x => x.GetName().Equals("HtmlResponse", StringComparison.OrdinalIgnoreCase));
+            htmlResponseElement?.SetName("DISPLAY");
 
             return document;
         }
@@ -47,11 +47,11 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
 
             var document = await XDocumentToXmlDocumentSerializer.Default.SerializeAsync(XDocument.Parse(content), cancellationToken);
 
-            var itemFirstElement = document.GetRoot().GetElements().FirstOrDefault(x => x.GetName().Equals("EdiResponse", StringComparison.OrdinalIgnoreCase));
-            itemFirstElement?.SetName("X12_271");
+            var ediResponseElement = document.GetRoot().GetElements().FirstOrDefault(x => x.GetName().Equals("EdiResponse", StringComparison.OrdinalIgnoreCase));
+            ediResponseElement?.SetName("X12_271");
             
-            var itemSecondElement = document.GetRoot().GetElements().FirstOrDefault(x => x.GetName().Equals("HtmlResponse", StringComparison.OrdinalIgnoreCase));
-            itemSecondElement?.SetName("DISPLAY");
+            var htmlResponseElement = document.GetRoot().GetElements().FirstOrDefault(x => x.GetName().Equals("HtmlResponse", StringComparison.OrdinalIgnoreCase));
+            htmlResponseElement?.SetName("DISPLAY");
 
             return document;
         }
