@@ -22,8 +22,7 @@ namespace dorbeTix.Relay.Svc.Formatters.Global
         {
             cancellationToken.ThrowIfCancellationRequested();
 
-            var result = await Task.FromResult(Format(value));
-            return result;
+            return await Task.FromResult(Format(value));
         }
 
         #endregion Methods

@@ -62,25 +62,18 @@ public sealed class SOAPService : IEligibilityService, IPlugin
 					string ediMessage = await CheckEligibilityAsync(ediDocument.AsString(), format, cancellationToken);
 					// Only the EDI format is parsed back into a structured document; the other
 					// formats are returned as raw text.
-					IEDIDocument ediResponseDocument = await EDISerializer.Default.DeserializeAsync<IEDIDocument>(ediMessage, cancellationToken);
-
-					return ediResponseDocument;
+					return await EDISerializer.Default.DeserializeAsync<IEDIDocument>(ediMessage, cancellationToken);
 
 				case Format.XML:
 					string xmlMessage = await CheckEligibilityAsync(ediDocument.AsString(), format, cancellationToken);
-					XMLResponseDocument xmlResponseDocument = new() { Content = xmlMessage };
-
-					return xmlResponseDocument;
+					return new XMLResponseDocument() { Content = xmlMessage };
 
 				case Format.HTML:
 					string htmlMessage = await CheckEligibilityAsync(ediDocument.AsString(), format, cancellationToken);
-					HTMLResponseDocument htmlResponseDocument = new() { Content = htmlMessage };
-
-					return htmlResponseDocument;
+					return new HTMLResponseDocument() { Content = htmlMessage };
 
 				case Format.EDIHTML:
-					EDIHTMLResponseDocument ediHtmlResponseDocument = new() { Content = await CheckEligibilityAsync(ediDocument.AsString(), format, cancellationToken) };
-					return ediHtmlResponseDocument;
+					return new EDIHTMLResponseDocument() { Content = await CheckEligibilityAsync(ediDocument.AsString(), format, cancellationToken) };
 
 				default:
 					// Unreachable for the four known formats; it guards against new enum members
@@ -97,9 +90,7 @@ public sealed class SOAPService : IEligibilityService, IPlugin
 	private static string FormatEDI(string ediMessage)
 	{
 		// Remove leading and trailing white space
-		ediMessage = ediMessage.Trim();
-
-		return ediMessage;
+		return ediMessage.Trim();
 	}
 
 	/// <summary>
@@ -195,7 +186,7 @@ public sealed class SOAPService : IEligibilityService, IPlugin
 
 		using System.Security.SecureString serviceId = await decryptor.DecryptAsync(keyContentsArr[0], cancellationToken);
 		using System.Security.SecureString password = await decryptor.DecryptAsync(keyContentsArr[1], cancellationToken);
-		Credentials credential = new()
+		return new Credentials()
 		{
 			Client = credentialOptions.Client,
 			Password = new System.Net.NetworkCredential(null, password).Password,
@@ -204,8 +195,6 @@ public sealed class SOAPService : IEligibilityService, IPlugin
 			Username = credentialOptions.UserName,
 			version = "v1"
 		};
-
-		return credential;
 	}
 
 	/// <summary>

@@ -55,8 +55,7 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
 
             value = Format(value);
 
-            var result = await Task.FromResult(value);
-            return result;
+            return await Task.FromResult(value);
         }
 
         public async Task<IDocument> FormatAsync(IDocument value, CancellationToken cancellationToken = default)
@@ -65,8 +64,7 @@ namespace dorbeTix.Relay.Svc.Formatters.dorbeTix.Eligibility.DXC
             if (value is not IEDIDocument ediDocument)
                 throw new InvalidOperationException($"Document of tyope {value.GetType()} is not supported by {nameof(LookupRequestFormatter)}");
 
-            var result = await FormatAsync(ediDocument, cancellationToken);
-            return result;
+            return await FormatAsync(ediDocument, cancellationToken);
         }
 
         public string GetName()
