@@ -36,10 +36,10 @@ internal sealed class Configurator
 
 		// A missing or malformed file fails here, so the owning service cannot be constructed
 		// without valid settings.
-		Configuration = AppJsonSerializer.Default.DeserializeFromFile<ConfigurationSource>(GetConfigurationfilePath());
+		Configuration = AppJsonSerializer.Default.DeserializeFromFile<ConfigurationSource>(GetConfigurationFilePath());
 	}
 
-	private static string GetConfigurationfilePath()
+	private static string GetConfigurationFilePath()
 	{
 		// The file is looked up next to the application base directory, not the current working
 		// directory.

@@ -1,7 +1,6 @@
 using System.Text.Json.Serialization.Metadata;
 using LANLADOR.FileSerialization.Json.Microsoft;
 using LANLADOR.Serialization.Json.Microsoft;
-using Endpoint.DentalXChange.SOAPWSDL.Serialization;
 
 namespace Endpoint.DentalXChange.SOAP.GEN.Serialization;
 

@@ -1,7 +1,7 @@
 using System.Text.Json.Serialization;
 using Endpoint.DentalXChange.SOAP.GEN.Configuration;
 
-namespace Endpoint.DentalXChange.SOAPWSDL.Serialization;
+namespace Endpoint.DentalXChange.SOAP.GEN.Serialization;
 
 /// <summary>
 /// Source-generated JSON metadata for the settings file.
